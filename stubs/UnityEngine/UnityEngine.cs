@@ -131,9 +131,8 @@ namespace UnityEngine
 
 		public void SetParent (Transform p)
 		{
-			parent?.hijos.Remove (this);
 			parent = p;
-			p?.hijos.Add (this);
+			p.hijos.Add (this);
 		}
 	}
 
