@@ -423,23 +423,23 @@ public class controlador_cuestionario : MonoBehaviour
 
 				// Picks the closing message by score: 1–5 gives 0, 6–8 gives 1, 9–12 gives 2. A
 				// score of 0 keeps the default of 0.
-				int desactivar_final = 0;
+				int indice_sentencia = 0;
 
 				if (puntos_actuales > 0 && puntos_actuales <= 5) 
 				{
-					desactivar_final = 0;
+					indice_sentencia = 0;
 				} 
 				else if (puntos_actuales > 5 && puntos_actuales <= 8) 
 				{
-					desactivar_final = 1;
+					indice_sentencia = 1;
 				} 
 				else if (puntos_actuales > 8 && puntos_actuales <= 12) 
 				{
-					desactivar_final = 2;
+					indice_sentencia = 2;
 				}
 				
 				// The highest-score message is placed lower (-880 instead of -460).
-				if (desactivar_final == 2) 
+				if (indice_sentencia == 2) 
 				{
 					textos_sentencia [0].GetComponent<RectTransform> ().anchoredPosition = new Vector2 (0, -880);
 				} 
@@ -456,22 +456,22 @@ public class controlador_cuestionario : MonoBehaviour
 					{
 						if (!soy_chico) 
 						{
-							textos_sentencia [sentencias].text = cuest.sentencias_chica [desactivar_final].textos_sentencia [sentencias];
+							textos_sentencia [sentencias].text = cuest.sentencias_chica [indice_sentencia].textos_sentencia [sentencias];
 						} 
 						else 
 						{
-							textos_sentencia [sentencias].text = cuest.sentencias_chico [desactivar_final].textos_sentencia [sentencias];
+							textos_sentencia [sentencias].text = cuest.sentencias_chico [indice_sentencia].textos_sentencia [sentencias];
 						}
 					} 
 					else 
 					{
 						if (!soy_chico) 
 						{
-							textos_sentencia [sentencias].text = cuest.sentencias_chica [desactivar_final].texto_boton;
+							textos_sentencia [sentencias].text = cuest.sentencias_chica [indice_sentencia].texto_boton;
 						} 
 						else 
 						{
-							textos_sentencia [sentencias].text = cuest.sentencias_chico [desactivar_final].texto_boton;
+							textos_sentencia [sentencias].text = cuest.sentencias_chico [indice_sentencia].texto_boton;
 						}
 					}
 				}				
