@@ -135,10 +135,9 @@ public class controlador_cuestionario : MonoBehaviour
 		//PARSEAR JSON
 		var text_resource = Resources.Load(json_s) as TextAsset;
 		Debug.Log(text_resource);
-		var jsonString = text_resource.ToString();
 		// Field names in the JSON must match the serializable class field names exactly;
 		// JsonUtility leaves unmatched fields at their defaults.
-		cuest = JsonUtility.FromJson<cuestionario>(jsonString);		
+		cuest = JsonUtility.FromJson<cuestionario>(text_resource.ToString());		
 	}
 
 	/// <summary>
